@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel;
+using Model;
+
+namespace WCFService
+{
+    public class Service1 : IService1
+    {
+
+        public List<string> GetClasses()
+        {
+            ZalrarexEntities s = new ZalrarexEntities();
+            // The full class rows are loaded first; names are then read from them in memory, one
+            // per row, so duplicate names are kept.
+            var c = s.SchoolClasses.ToList();
+            return c.Select(m => m.Name).ToList();
+        }
+
+        public List<SchoolClass> GetSchoolClasses()
+        {
+            ZalrarexEntities s = new ZalrarexEntities();
+            // These entity objects are serialized to the client as they are.
+            return s.SchoolClasses.ToList();
+        }
+    }
+}
