@@ -10,18 +10,22 @@ namespace WCFService
 
         public List<string> GetClasses()
         {
-            ZalrarexEntities s = new ZalrarexEntities();
-            // The full class rows are loaded first; names are then read from them in memory, one
-            // per row, so duplicate names are kept.
-            var c = s.SchoolClasses.ToList();
-            return c.Select(m => m.Name).ToList();
+            using (ZalrarexEntities s = new ZalrarexEntities())
+            {
+                // The full class rows are loaded first; names are then read from them in memory, one
+                // per row, so duplicate names are kept.
+                var c = s.SchoolClasses.ToList();
+                return c.Select(m => m.Name).ToList();
+            }
         }
 
         public List<SchoolClass> GetSchoolClasses()
         {
-            ZalrarexEntities s = new ZalrarexEntities();
-            // These entity objects are serialized to the client as they are.
-            return s.SchoolClasses.ToList();
+            using (ZalrarexEntities s = new ZalrarexEntities())
+            {
+                // These entity objects are serialized to the client as they are.
+                return s.SchoolClasses.ToList();
+            }
         }
     }
 }
