@@ -10,21 +10,20 @@ namespace WCFService
 
         public List<string> GetClasses()
         {
-            using (ZalrarexEntities s = new ZalrarexEntities())
+            using (ZalrarexEntities context = new ZalrarexEntities())
             {
                 // The full class rows are loaded first; names are then read from them in memory, one
                 // per row, so duplicate names are kept.
-                var c = s.SchoolClasses.ToList();
-                return c.Select(m => m.Name).ToList();
+                return context.SchoolClasses.ToList().Select(schoolClass => schoolClass.Name).ToList();
             }
         }
 
         public List<SchoolClass> GetSchoolClasses()
         {
-            using (ZalrarexEntities s = new ZalrarexEntities())
+            using (ZalrarexEntities context = new ZalrarexEntities())
             {
                 // These entity objects are serialized to the client as they are.
-                return s.SchoolClasses.ToList();
+                return context.SchoolClasses.ToList();
             }
         }
     }
